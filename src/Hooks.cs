@@ -8,7 +8,7 @@ namespace CustomItem
         internal static void Init()
         {
             // This variable is shared by the hook below and keeps its value between frames; it is
-            // only read after being refreshed when hasItem is true.
+            // only read after being refreshed when hasInventory is true.
             int itemCount = 0;
 
             On.RoR2.EquipmentSlot.PerformEquipmentAction += (orig, self, equipmentIndex) =>
@@ -35,13 +35,11 @@ namespace CustomItem
 
                 LocalUser localUser = LocalUserManager.GetFirstLocalUser();
                 CharacterBody component = localUser != null && localUser.cachedBody ? localUser.cachedBody.gameObject.GetComponent<CharacterBody>() : null;
-                bool hasItem = false;
-                if (!component || !component.inventory) hasItem = false;
-                else hasItem = true;
+                bool hasInventory = component && component.inventory;
 
-                if (hasItem) itemCount = component.inventory.GetItemCount(Assets.BiscoLeashItemIndex);
+                if (hasInventory) itemCount = component.inventory.GetItemCount(Assets.BiscoLeashItemIndex);
 
-                if (hasItem && itemCount > 0)
+                if (hasInventory && itemCount > 0)
                 {
 
                     UnityEngine.Vector3 footPosition = localUser.cachedBody.footPosition;
