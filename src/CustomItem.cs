@@ -48,12 +48,12 @@ namespace CustomItem
             
         }
         
-        private void DropItem(PickupIndex Thing)
+        private void DropItem(PickupIndex pickupIndex)
         {
             // Drops use the first registered player controller's body, launching the droplet 20
             // units per second along its facing.
-            var position = PlayerCharacterMasterController.instances[0].master.GetBodyObject().transform;
-            PickupDropletController.CreatePickupDroplet(Thing, position.position, position.forward * 20f);
+            var bodyTransform = PlayerCharacterMasterController.instances[0].master.GetBodyObject().transform;
+            PickupDropletController.CreatePickupDroplet(pickupIndex, bodyTransform.position, bodyTransform.forward * 20f);
         }
     }
 }
